@@ -22,12 +22,11 @@ namespace SilverlightApplication1 {
         private void Application_UnhandledException(object sender, System.Windows.ApplicationUnhandledExceptionEventArgs e) {
             // With a debugger attached the exception stays unhandled so it breaks there; otherwise
             // it is marked handled and the plug-in keeps running.
-            if ((System.Diagnostics.Debugger.IsAttached != true)) {
+            if (!System.Diagnostics.Debugger.IsAttached) {
                 e.Handled = true;
-                System.Windows.Threading.Dispatcher dispatcher = ((System.Windows.DependencyObject)(System.Windows.Deployment.Current)).Dispatcher;
                 // Reporting is queued on the UI dispatcher because the browser DOM may only be
                 // touched from that thread.
-                dispatcher.BeginInvoke(delegate() {
+                System.Windows.Deployment.Current.Dispatcher.BeginInvoke(delegate() {
                     this.ReportErrorToDOM(e);
                 });
             }
