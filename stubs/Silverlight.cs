@@ -81,8 +81,8 @@ namespace System.Windows.Threading {
         internal static readonly Dispatcher UIThread = new Dispatcher();
         internal readonly System.Collections.Generic.Queue<System.Action> Queue = new System.Collections.Generic.Queue<System.Action>();
 
-        public void BeginInvoke(System.Action a) {
-            this.Queue.Enqueue(a);
+        public void BeginInvoke(System.Action action) {
+            this.Queue.Enqueue(action);
         }
     }
 }
